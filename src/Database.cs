@@ -1,12 +1,12 @@
 using System.Linq;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace CorePluginsManage
 {
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_ProgramIndexform")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_ProgramIndexform")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class T_ProgramIndexform : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_ProgramIndexform : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的T_ProgramIndexform对象。
@@ -23,7 +23,7 @@ namespace CorePluginsManage
         #region 简单属性
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 Id
         {
             get
@@ -41,7 +41,7 @@ namespace CorePluginsManage
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
                     // SetValidValue for a non-nullable Int32 passes the value through unchanged.
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -52,7 +52,7 @@ namespace CorePluginsManage
         partial void OnIdChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> DiskType
         {
             get
@@ -67,7 +67,7 @@ namespace CorePluginsManage
                 ReportPropertyChanging("DiskType");
                 // The nullable overload accepts null, matching IsNullable=true in the model
                 // attribute.
-                _DiskType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskType");
                 OnDiskTypeChanged();
             }
@@ -96,7 +96,7 @@ namespace CorePluginsManage
         }
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> DiskTypeNo
         {
             get
@@ -107,7 +107,7 @@ namespace CorePluginsManage
             {
                 OnDiskTypeNoChanging(value);
                 ReportPropertyChanging("DiskTypeNo");
-                _DiskTypeNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskTypeNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskTypeNo");
                 OnDiskTypeNoChanged();
             }
@@ -133,7 +133,7 @@ namespace CorePluginsManage
         }
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ItemType
         {
             get
@@ -146,7 +146,7 @@ namespace CorePluginsManage
                 ReportPropertyChanging("ItemType");
                 // The true argument marks the string column as nullable, so null is stored rather
                 // than rejected.
-                _ItemType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ItemType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemType");
                 OnItemTypeChanged();
             }
@@ -156,7 +156,7 @@ namespace CorePluginsManage
         partial void OnItemTypeChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String SN
         {
             get
@@ -167,7 +167,7 @@ namespace CorePluginsManage
             {
                 OnSNChanging(value);
                 ReportPropertyChanging("SN");
-                _SN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SN");
                 OnSNChanged();
             }
@@ -177,7 +177,7 @@ namespace CorePluginsManage
         partial void OnSNChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Program
         {
             get
@@ -188,7 +188,7 @@ namespace CorePluginsManage
             {
                 OnProgramChanging(value);
                 ReportPropertyChanging("Program");
-                _Program = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Program = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Program");
                 OnProgramChanged();
             }
@@ -198,7 +198,7 @@ namespace CorePluginsManage
         partial void OnProgramChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ProgramItems
         {
             get
@@ -209,7 +209,7 @@ namespace CorePluginsManage
             {
                 OnProgramItemsChanging(value);
                 ReportPropertyChanging("ProgramItems");
-                _ProgramItems = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ProgramItems = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProgramItems");
                 OnProgramItemsChanged();
             }
@@ -219,7 +219,7 @@ namespace CorePluginsManage
         partial void OnProgramItemsChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> Department
         {
             get
@@ -230,7 +230,7 @@ namespace CorePluginsManage
             {
                 OnDepartmentChanging(value);
                 ReportPropertyChanging("Department");
-                _Department = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Department = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Department");
                 OnDepartmentChanged();
             }
@@ -259,7 +259,7 @@ namespace CorePluginsManage
         }
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String StorageNo
         {
             get
@@ -270,7 +270,7 @@ namespace CorePluginsManage
             {
                 OnStorageNoChanging(value);
                 ReportPropertyChanging("StorageNo");
-                _StorageNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _StorageNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("StorageNo");
                 OnStorageNoChanged();
             }
@@ -280,7 +280,7 @@ namespace CorePluginsManage
         partial void OnStorageNoChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> ProductionTime
         {
             get
@@ -292,7 +292,7 @@ namespace CorePluginsManage
                 OnProductionTimeChanging(value);
                 ReportPropertyChanging("ProductionTime");
                 // Nullable DateTime values pass through SetValidValue unchanged, null included.
-                _ProductionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProductionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProductionTime");
                 OnProductionTimeChanged();
             }
@@ -302,7 +302,7 @@ namespace CorePluginsManage
         partial void OnProductionTimeChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> InTime
         {
             get
@@ -313,7 +313,7 @@ namespace CorePluginsManage
             {
                 OnInTimeChanging(value);
                 ReportPropertyChanging("InTime");
-                _InTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _InTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("InTime");
                 OnInTimeChanged();
             }
@@ -323,7 +323,7 @@ namespace CorePluginsManage
         partial void OnInTimeChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> DiskStatus
         {
             get
@@ -334,7 +334,7 @@ namespace CorePluginsManage
             {
                 OnDiskStatusChanging(value);
                 ReportPropertyChanging("DiskStatus");
-                _DiskStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskStatus");
                 OnDiskStatusChanged();
             }
@@ -344,7 +344,7 @@ namespace CorePluginsManage
         partial void OnDiskStatusChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Lanmu
         {
             get
@@ -355,7 +355,7 @@ namespace CorePluginsManage
             {
                 OnLanmuChanging(value);
                 ReportPropertyChanging("Lanmu");
-                _Lanmu = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Lanmu = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Lanmu");
                 OnLanmuChanged();
             }
@@ -365,7 +365,7 @@ namespace CorePluginsManage
         partial void OnLanmuChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Operater
         {
             get
@@ -376,7 +376,7 @@ namespace CorePluginsManage
             {
                 OnOperaterChanging(value);
                 ReportPropertyChanging("Operater");
-                _Operater = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Operater = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Operater");
                 OnOperaterChanged();
             }
@@ -386,7 +386,7 @@ namespace CorePluginsManage
         partial void OnOperaterChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String GUID
         {
             get
@@ -397,7 +397,7 @@ namespace CorePluginsManage
             {
                 OnGUIDChanging(value);
                 ReportPropertyChanging("GUID");
-                _GUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _GUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("GUID");
                 OnGUIDChanged();
             }
@@ -407,7 +407,7 @@ namespace CorePluginsManage
         partial void OnGUIDChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Techmanager
         {
             get
@@ -418,7 +418,7 @@ namespace CorePluginsManage
             {
                 OnTechmanagerChanging(value);
                 ReportPropertyChanging("Techmanager");
-                _Techmanager = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Techmanager = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Techmanager");
                 OnTechmanagerChanged();
             }
@@ -428,7 +428,7 @@ namespace CorePluginsManage
         partial void OnTechmanagerChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Actor
         {
             get
@@ -439,7 +439,7 @@ namespace CorePluginsManage
             {
                 OnActorChanging(value);
                 ReportPropertyChanging("Actor");
-                _Actor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Actor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Actor");
                 OnActorChanged();
             }
@@ -449,7 +449,7 @@ namespace CorePluginsManage
         partial void OnActorChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Producer
         {
             get
@@ -460,7 +460,7 @@ namespace CorePluginsManage
             {
                 OnProducerChanging(value);
                 ReportPropertyChanging("Producer");
-                _Producer = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Producer = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Producer");
                 OnProducerChanged();
             }
@@ -470,7 +470,7 @@ namespace CorePluginsManage
         partial void OnProducerChanged();
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ProgramTimeTotal
         {
             get
@@ -481,7 +481,7 @@ namespace CorePluginsManage
             {
                 OnProgramTimeTotalChanging(value);
                 ReportPropertyChanging("ProgramTimeTotal");
-                _ProgramTimeTotal = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ProgramTimeTotal = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProgramTimeTotal");
                 OnProgramTimeTotalChanged();
             }
@@ -613,9 +613,9 @@ namespace CorePluginsManage
 
 
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_Role")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_Role")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class T_Role : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_Role : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的T_Role对象。
@@ -631,7 +631,7 @@ namespace CorePluginsManage
         #region 简单属性
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 RoleId
         {
             get
@@ -645,7 +645,7 @@ namespace CorePluginsManage
                 {
                     OnRoleIdChanging(value);
                     ReportPropertyChanging("RoleId");
-                    _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("RoleId");
                     OnRoleIdChanged();
                 }
@@ -656,7 +656,7 @@ namespace CorePluginsManage
         partial void OnRoleIdChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String RoleName
         {
             get
@@ -667,7 +667,7 @@ namespace CorePluginsManage
             {
                 OnRoleNameChanging(value);
                 ReportPropertyChanging("RoleName");
-                _RoleName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RoleName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RoleName");
                 OnRoleNameChanged();
             }
@@ -677,7 +677,7 @@ namespace CorePluginsManage
         partial void OnRoleNameChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String RoleDesp
         {
             get
@@ -688,7 +688,7 @@ namespace CorePluginsManage
             {
                 OnRoleDespChanging(value);
                 ReportPropertyChanging("RoleDesp");
-                _RoleDesp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _RoleDesp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RoleDesp");
                 OnRoleDespChanged();
             }
@@ -698,7 +698,7 @@ namespace CorePluginsManage
         partial void OnRoleDespChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> TR
         {
             get
@@ -709,7 +709,7 @@ namespace CorePluginsManage
             {
                 OnTRChanging(value);
                 ReportPropertyChanging("TR");
-                _TR = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TR = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TR");
                 OnTRChanged();
             }
@@ -729,14 +729,14 @@ namespace CorePluginsManage
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "T_Permission_roles", "T_Permission")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<T_Permission> T_Permission
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "T_Permission_roles", "T_Permission")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<T_Permission> T_Permission
         {
             get
             {
                 // Returns the collection tracked by the relationship manager; it loads only if
                 // loaded explicitly or lazily by the context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<T_Permission>("CSharpGeneralMisModel.T_Permission_roles", "T_Permission");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<T_Permission>("CSharpGeneralMisModel.T_Permission_roles", "T_Permission");
             }
             set
             {
@@ -744,7 +744,7 @@ namespace CorePluginsManage
                 // null.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<T_Permission>("CSharpGeneralMisModel.T_Permission_roles", "T_Permission", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<T_Permission>("CSharpGeneralMisModel.T_Permission_roles", "T_Permission", value);
                 }
             }
         }
@@ -755,19 +755,19 @@ namespace CorePluginsManage
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_SystemUser_T_Role", "T_SystemUser")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<T_SystemUser> T_SystemUser
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_SystemUser_T_Role", "T_SystemUser")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<T_SystemUser> T_SystemUser
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<T_SystemUser>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_SystemUser");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<T_SystemUser>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_SystemUser");
             }
             set
             {
                 // Null is ignored here as well.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<T_SystemUser>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_SystemUser", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<T_SystemUser>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_SystemUser", value);
                 }
             }
         }
@@ -783,9 +783,9 @@ namespace CorePluginsManage
         }
     }
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_SystemUser")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_SystemUser")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class T_SystemUser : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_SystemUser : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Shows USERNAME in bound controls; returns null when no name is set.
@@ -808,7 +808,7 @@ namespace CorePluginsManage
         #region 简单属性
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 USERID
         {
             get
@@ -823,7 +823,7 @@ namespace CorePluginsManage
                 {
                     OnUSERIDChanging(value);
                     ReportPropertyChanging("USERID");
-                    _USERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _USERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("USERID");
                     OnUSERIDChanged();
                 }
@@ -834,7 +834,7 @@ namespace CorePluginsManage
         partial void OnUSERIDChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String USERNAME
         {
             get
@@ -845,7 +845,7 @@ namespace CorePluginsManage
             {
                 OnUSERNAMEChanging(value);
                 ReportPropertyChanging("USERNAME");
-                _USERNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _USERNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("USERNAME");
                 OnUSERNAMEChanged();
             }
@@ -855,7 +855,7 @@ namespace CorePluginsManage
         partial void OnUSERNAMEChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String TELEPHONE
         {
             get
@@ -866,7 +866,7 @@ namespace CorePluginsManage
             {
                 OnTELEPHONEChanging(value);
                 ReportPropertyChanging("TELEPHONE");
-                _TELEPHONE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _TELEPHONE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("TELEPHONE");
                 OnTELEPHONEChanged();
             }
@@ -876,7 +876,7 @@ namespace CorePluginsManage
         partial void OnTELEPHONEChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String EMAIL
         {
             get
@@ -887,7 +887,7 @@ namespace CorePluginsManage
             {
                 OnEMAILChanging(value);
                 ReportPropertyChanging("EMAIL");
-                _EMAIL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _EMAIL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("EMAIL");
                 OnEMAILChanged();
             }
@@ -897,7 +897,7 @@ namespace CorePluginsManage
         partial void OnEMAILChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Byte[] PASSWORD
         {
             get
@@ -911,7 +911,7 @@ namespace CorePluginsManage
                 OnPASSWORDChanging(value);
                 ReportPropertyChanging("PASSWORD");
                 // Nullable binary column: null is accepted and stored as null.
-                _PASSWORD = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _PASSWORD = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("PASSWORD");
                 OnPASSWORDChanged();
             }
@@ -921,7 +921,7 @@ namespace CorePluginsManage
         partial void OnPASSWORDChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> DEPARTMENTID
         {
             get
@@ -932,7 +932,7 @@ namespace CorePluginsManage
             {
                 OnDEPARTMENTIDChanging(value);
                 ReportPropertyChanging("DEPARTMENTID");
-                _DEPARTMENTID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DEPARTMENTID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DEPARTMENTID");
                 OnDEPARTMENTIDChanged();
             }
@@ -942,7 +942,7 @@ namespace CorePluginsManage
         partial void OnDEPARTMENTIDChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String USERTYPE
         {
             get
@@ -953,7 +953,7 @@ namespace CorePluginsManage
             {
                 OnUSERTYPEChanging(value);
                 ReportPropertyChanging("USERTYPE");
-                _USERTYPE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _USERTYPE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("USERTYPE");
                 OnUSERTYPEChanged();
             }
@@ -963,7 +963,7 @@ namespace CorePluginsManage
         partial void OnUSERTYPEChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> USERSTATE
         {
             get
@@ -974,7 +974,7 @@ namespace CorePluginsManage
             {
                 OnUSERSTATEChanging(value);
                 ReportPropertyChanging("USERSTATE");
-                _USERSTATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _USERSTATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("USERSTATE");
                 OnUSERSTATEChanged();
             }
@@ -1001,7 +1001,7 @@ namespace CorePluginsManage
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String MOBILEPHONE
         {
             get
@@ -1012,7 +1012,7 @@ namespace CorePluginsManage
             {
                 OnMOBILEPHONEChanging(value);
                 ReportPropertyChanging("MOBILEPHONE");
-                _MOBILEPHONE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MOBILEPHONE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("MOBILEPHONE");
                 OnMOBILEPHONEChanged();
             }
@@ -1022,7 +1022,7 @@ namespace CorePluginsManage
         partial void OnMOBILEPHONEChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.DateTime> TR
         {
             get
@@ -1033,7 +1033,7 @@ namespace CorePluginsManage
             {
                 OnTRChanging(value);
                 ReportPropertyChanging("TR");
-                _TR = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TR = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TR");
                 OnTRChanged();
             }
@@ -1046,7 +1046,7 @@ namespace CorePluginsManage
         /// Scalar foreign key column; T_Role below is the navigation side of the same association.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> ROLEID
         {
             get
@@ -1057,7 +1057,7 @@ namespace CorePluginsManage
             {
                 OnROLEIDChanging(value);
                 ReportPropertyChanging("ROLEID");
-                _ROLEID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ROLEID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ROLEID");
                 OnROLEIDChanged();
             }
@@ -1067,7 +1067,7 @@ namespace CorePluginsManage
         partial void OnROLEIDChanged();
     
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> Creator
         {
             get
@@ -1078,7 +1078,7 @@ namespace CorePluginsManage
             {
                 OnCreatorChanging(value);
                 ReportPropertyChanging("Creator");
-                _Creator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Creator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Creator");
                 OnCreatorChanged();
             }
@@ -1094,34 +1094,34 @@ namespace CorePluginsManage
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_SystemUser_T_Role", "T_Role")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_SystemUser_T_Role", "T_Role")]
         public T_Role T_Role
         {
             get
             {
                 // Returns null when the related role is not loaded or not set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role").Value;
             }
             // Assigning through the reference updates the association tracked by the context.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<T_Role> T_RoleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<T_Role> T_RoleReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role");
             }
             set
             {
                 // A null reference object is ignored, so the existing EntityReference is kept.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<T_Role>("CSharpGeneralMisModel.FK_T_SystemUser_T_Role", "T_Role", value);
                 }
             }
         }

@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-using System.Data.Objects;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.EntityClient;
 
 namespace CorePluginsManage
 {

@@ -1,7 +1,15 @@
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects.DataClasses;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("CSharpGeneralMisModel", "FK_T_Function_T_Module", "T_Module", RelationshipMultiplicity.ZeroOrOne, typeof(CorePluginsManage.T_Module), "T_Function", RelationshipMultiplicity.Many, typeof(CorePluginsManage.T_Function), true)]
+[assembly: EdmRelationshipAttribute("CSharpGeneralMisModel", "FK_T_SystemUser_T_Role", "T_Role", RelationshipMultiplicity.ZeroOrOne, typeof(CorePluginsManage.T_Role), "T_SystemUser", RelationshipMultiplicity.Many, typeof(CorePluginsManage.T_SystemUser), true)]
+[assembly: EdmRelationshipAttribute("CSharpGeneralMisModel", "T_Permission_roles", "T_Role", RelationshipMultiplicity.ZeroOrOne, typeof(CorePluginsManage.T_Role), "T_Permission", RelationshipMultiplicity.Many, typeof(CorePluginsManage.T_Permission), true)]
+
 namespace CorePluginsManage
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// Object context for the CSharpGeneralMisModel entity sets. It covers the blank disc request

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BusinessOpertion.Interfaces;
-using DBAccess;
 using System.Configuration;
 using System.Data.SqlClient;
 namespace CorePluginsManage

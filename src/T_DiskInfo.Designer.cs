@@ -9,9 +9,9 @@ namespace CorePluginsManage
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskInfo")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskInfo")]
     [global::System.Serializable()]
-    public partial class T_DiskInfo : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_DiskInfo : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 Id
         {
             get
@@ -47,7 +47,7 @@ namespace CorePluginsManage
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -60,7 +60,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DiskType
         {
@@ -72,7 +72,7 @@ namespace CorePluginsManage
             {
                 OnDiskTypeChanging(value);
                 ReportPropertyChanging("DiskType");
-                _DiskType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskType");
                 OnDiskTypeChanged();
             }
@@ -84,7 +84,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DiskTypeNo
         {
@@ -96,7 +96,7 @@ namespace CorePluginsManage
             {
                 OnDiskTypeNoChanging(value);
                 ReportPropertyChanging("DiskTypeNo");
-                _DiskTypeNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskTypeNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskTypeNo");
                 OnDiskTypeNoChanged();
             }
@@ -109,7 +109,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ItemType
         {
             get
@@ -120,7 +120,7 @@ namespace CorePluginsManage
             {
                 OnItemTypeChanging(value);
                 ReportPropertyChanging("ItemType");
-                _ItemType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ItemType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemType");
                 OnItemTypeChanged();
             }
@@ -132,7 +132,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SN
         {
@@ -144,7 +144,7 @@ namespace CorePluginsManage
             {
                 OnSNChanging(value);
                 ReportPropertyChanging("SN");
-                _SN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SN");
                 OnSNChanged();
             }
@@ -157,7 +157,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String StoreNo
         {
             get
@@ -168,7 +168,7 @@ namespace CorePluginsManage
             {
                 OnStoreNoChanging(value);
                 ReportPropertyChanging("StoreNo");
-                _StoreNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _StoreNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("StoreNo");
                 OnStoreNoChanged();
             }
@@ -180,7 +180,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ProductionTime
         {
@@ -192,7 +192,7 @@ namespace CorePluginsManage
             {
                 OnProductionTimeChanging(value);
                 ReportPropertyChanging("ProductionTime");
-                _ProductionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProductionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProductionTime");
                 OnProductionTimeChanged();
             }
@@ -204,7 +204,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> InTime
         {
@@ -216,7 +216,7 @@ namespace CorePluginsManage
             {
                 OnInTimeChanging(value);
                 ReportPropertyChanging("InTime");
-                _InTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _InTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("InTime");
                 OnInTimeChanged();
             }
@@ -229,7 +229,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Program
         {
             get
@@ -240,7 +240,7 @@ namespace CorePluginsManage
             {
                 OnProgramChanging(value);
                 ReportPropertyChanging("Program");
-                _Program = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Program = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Program");
                 OnProgramChanged();
             }
@@ -253,7 +253,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ProgramItems
         {
             get
@@ -264,7 +264,7 @@ namespace CorePluginsManage
             {
                 OnProgramItemsChanging(value);
                 ReportPropertyChanging("ProgramItems");
-                _ProgramItems = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ProgramItems = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProgramItems");
                 OnProgramItemsChanged();
             }
@@ -276,7 +276,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DiskStatus
         {
@@ -288,7 +288,7 @@ namespace CorePluginsManage
             {
                 OnDiskStatusChanging(value);
                 ReportPropertyChanging("DiskStatus");
-                _DiskStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskStatus");
                 OnDiskStatusChanged();
             }

@@ -9,9 +9,9 @@ namespace CorePluginsManage
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskJHhistory")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskJHhistory")]
     [global::System.Serializable()]
-    public partial class T_DiskJHhistory : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_DiskJHhistory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 ID
         {
             get
@@ -47,7 +47,7 @@ namespace CorePluginsManage
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -61,7 +61,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> DiskId
         {
             get
@@ -72,7 +72,7 @@ namespace CorePluginsManage
             {
                 OnDiskIdChanging(value);
                 ReportPropertyChanging("DiskId");
-                _DiskId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskId");
                 OnDiskIdChanged();
             }
@@ -84,7 +84,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperationType
         {
@@ -96,7 +96,7 @@ namespace CorePluginsManage
             {
                 OnOperationTypeChanging(value);
                 ReportPropertyChanging("OperationType");
-                _OperationType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _OperationType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("OperationType");
                 OnOperationTypeChanged();
             }
@@ -108,7 +108,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Operator
         {
@@ -120,7 +120,7 @@ namespace CorePluginsManage
             {
                 OnOperatorChanging(value);
                 ReportPropertyChanging("Operator");
-                _Operator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Operator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Operator");
                 OnOperatorChanged();
             }
@@ -132,7 +132,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> Operatetime
         {
@@ -144,7 +144,7 @@ namespace CorePluginsManage
             {
                 OnOperatetimeChanging(value);
                 ReportPropertyChanging("Operatetime");
-                _Operatetime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Operatetime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Operatetime");
                 OnOperatetimeChanged();
             }
@@ -157,7 +157,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> FormID
         {
             get
@@ -168,7 +168,7 @@ namespace CorePluginsManage
             {
                 OnFormIDChanging(value);
                 ReportPropertyChanging("FormID");
-                _FormID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FormID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FormID");
                 OnFormIDChanged();
             }

@@ -9,9 +9,9 @@ namespace CorePluginsManage
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskType")]
     [global::System.Serializable()]
-    public partial class T_DiskType : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_DiskType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 id
         {
             get
@@ -47,7 +47,7 @@ namespace CorePluginsManage
                 {
                     OnidChanging(value);
                     ReportPropertyChanging("id");
-                    _id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("id");
                     OnidChanged();
                 }
@@ -60,7 +60,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DiskType
         {
@@ -72,7 +72,7 @@ namespace CorePluginsManage
             {
                 OnDiskTypeChanging(value);
                 ReportPropertyChanging("DiskType");
-                _DiskType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DiskType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DiskType");
                 OnDiskTypeChanged();
             }
@@ -84,7 +84,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Descriptionstr
         {
@@ -96,7 +96,7 @@ namespace CorePluginsManage
             {
                 OnDescriptionstrChanging(value);
                 ReportPropertyChanging("Descriptionstr");
-                _Descriptionstr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Descriptionstr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Descriptionstr");
                 OnDescriptionstrChanged();
             }
@@ -108,7 +108,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> TypeNum
         {
@@ -120,7 +120,7 @@ namespace CorePluginsManage
             {
                 OnTypeNumChanging(value);
                 ReportPropertyChanging("TypeNum");
-                _TypeNum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TypeNum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TypeNum");
                 OnTypeNumChanged();
             }

@@ -9,9 +9,9 @@ namespace CorePluginsManage
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskWithDrawDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_DiskWithDrawDetail")]
     [global::System.Serializable()]
-    public partial class T_DiskWithDrawDetail : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_DiskWithDrawDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -33,7 +33,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -47,7 +47,7 @@ namespace CorePluginsManage
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -60,7 +60,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DiskID
         {
@@ -72,7 +72,7 @@ namespace CorePluginsManage
             {
                 OnDiskIDChanging(value);
                 ReportPropertyChanging("DiskID");
-                _DiskID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskID");
                 OnDiskIDChanged();
             }
@@ -84,7 +84,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> BorrowApplor
         {
@@ -96,7 +96,7 @@ namespace CorePluginsManage
             {
                 OnBorrowApplorChanging(value);
                 ReportPropertyChanging("BorrowApplor");
-                _BorrowApplor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BorrowApplor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BorrowApplor");
                 OnBorrowApplorChanged();
             }
@@ -108,7 +108,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> BorrowDate
         {
@@ -120,7 +120,7 @@ namespace CorePluginsManage
             {
                 OnBorrowDateChanging(value);
                 ReportPropertyChanging("BorrowDate");
-                _BorrowDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BorrowDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BorrowDate");
                 OnBorrowDateChanged();
             }
@@ -132,7 +132,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> BackDate
         {
@@ -144,7 +144,7 @@ namespace CorePluginsManage
             {
                 OnBackDateChanging(value);
                 ReportPropertyChanging("BackDate");
-                _BackDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BackDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BackDate");
                 OnBackDateChanged();
             }
@@ -156,7 +156,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -168,7 +168,7 @@ namespace CorePluginsManage
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -180,7 +180,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DepManager
         {
@@ -192,7 +192,7 @@ namespace CorePluginsManage
             {
                 OnDepManagerChanging(value);
                 ReportPropertyChanging("DepManager");
-                _DepManager = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepManager = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepManager");
                 OnDepManagerChanged();
             }
@@ -204,7 +204,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DepCheckStatus
         {
@@ -216,7 +216,7 @@ namespace CorePluginsManage
             {
                 OnDepCheckStatusChanging(value);
                 ReportPropertyChanging("DepCheckStatus");
-                _DepCheckStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepCheckStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepCheckStatus");
                 OnDepCheckStatusChanged();
             }
@@ -229,7 +229,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> DepCheckDate
         {
             get
@@ -240,7 +240,7 @@ namespace CorePluginsManage
             {
                 OnDepCheckDateChanging(value);
                 ReportPropertyChanging("DepCheckDate");
-                _DepCheckDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DepCheckDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepCheckDate");
                 OnDepCheckDateChanged();
             }
@@ -252,7 +252,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DiskStatus
         {
@@ -264,7 +264,7 @@ namespace CorePluginsManage
             {
                 OnDiskStatusChanging(value);
                 ReportPropertyChanging("DiskStatus");
-                _DiskStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DiskStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DiskStatus");
                 OnDiskStatusChanged();
             }

@@ -9,9 +9,9 @@ namespace CorePluginsManage
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_Function")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CSharpGeneralMisModel", Name="T_Function")]
     [global::System.Serializable()]
-    public partial class T_Function : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class T_Function : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -33,7 +33,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 PURVIEWID
         {
@@ -47,7 +47,7 @@ namespace CorePluginsManage
                 {
                     OnPURVIEWIDChanging(value);
                     ReportPropertyChanging("PURVIEWID");
-                    _PURVIEWID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _PURVIEWID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("PURVIEWID");
                     OnPURVIEWIDChanged();
                 }
@@ -60,7 +60,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> FUNCTIONID
         {
@@ -72,7 +72,7 @@ namespace CorePluginsManage
             {
                 OnFUNCTIONIDChanging(value);
                 ReportPropertyChanging("FUNCTIONID");
-                _FUNCTIONID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FUNCTIONID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FUNCTIONID");
                 OnFUNCTIONIDChanged();
             }
@@ -84,7 +84,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> MODULEID
         {
@@ -96,7 +96,7 @@ namespace CorePluginsManage
             {
                 OnMODULEIDChanging(value);
                 ReportPropertyChanging("MODULEID");
-                _MODULEID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MODULEID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MODULEID");
                 OnMODULEIDChanged();
             }
@@ -108,7 +108,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ORDERQTY
         {
@@ -120,7 +120,7 @@ namespace CorePluginsManage
             {
                 OnORDERQTYChanging(value);
                 ReportPropertyChanging("ORDERQTY");
-                _ORDERQTY = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ORDERQTY = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ORDERQTY");
                 OnORDERQTYChanged();
             }
@@ -132,7 +132,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FUNCTIONNAME
         {
@@ -144,7 +144,7 @@ namespace CorePluginsManage
             {
                 OnFUNCTIONNAMEChanging(value);
                 ReportPropertyChanging("FUNCTIONNAME");
-                _FUNCTIONNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FUNCTIONNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("FUNCTIONNAME");
                 OnFUNCTIONNAMEChanged();
             }
@@ -157,7 +157,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String METHODNAME
         {
             get
@@ -168,7 +168,7 @@ namespace CorePluginsManage
             {
                 OnMETHODNAMEChanging(value);
                 ReportPropertyChanging("METHODNAME");
-                _METHODNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _METHODNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("METHODNAME");
                 OnMETHODNAMEChanged();
             }
@@ -180,7 +180,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TOOLTIPTEXT
         {
@@ -192,7 +192,7 @@ namespace CorePluginsManage
             {
                 OnTOOLTIPTEXTChanging(value);
                 ReportPropertyChanging("TOOLTIPTEXT");
-                _TOOLTIPTEXT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _TOOLTIPTEXT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("TOOLTIPTEXT");
                 OnTOOLTIPTEXTChanged();
             }
@@ -205,7 +205,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String IMAGEINDEX
         {
             get
@@ -216,7 +216,7 @@ namespace CorePluginsManage
             {
                 OnIMAGEINDEXChanging(value);
                 ReportPropertyChanging("IMAGEINDEX");
-                _IMAGEINDEX = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _IMAGEINDEX = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("IMAGEINDEX");
                 OnIMAGEINDEXChanged();
             }
@@ -228,7 +228,7 @@ namespace CorePluginsManage
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PARAMETERS
         {
@@ -240,7 +240,7 @@ namespace CorePluginsManage
             {
                 OnPARAMETERSChanging(value);
                 ReportPropertyChanging("PARAMETERS");
-                _PARAMETERS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _PARAMETERS = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("PARAMETERS");
                 OnPARAMETERSChanged();
             }
@@ -253,7 +253,7 @@ namespace CorePluginsManage
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> TR
         {
             get
@@ -264,7 +264,7 @@ namespace CorePluginsManage
             {
                 OnTRChanging(value);
                 ReportPropertyChanging("TR");
-                _TR = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TR = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TR");
                 OnTRChanged();
             }
@@ -283,17 +283,17 @@ namespace CorePluginsManage
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_Function_T_Module", "T_Module")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("CSharpGeneralMisModel", "FK_T_Function_T_Module", "T_Module")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public T_Module T_Module
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module").Value = value;
             }
         }
         /// <summary>
@@ -301,17 +301,17 @@ namespace CorePluginsManage
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<T_Module> T_ModuleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<T_Module> T_ModuleReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<T_Module>("CSharpGeneralMisModel.FK_T_Function_T_Module", "T_Module", value);
                 }
             }
         }

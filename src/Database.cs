@@ -537,7 +537,7 @@ namespace CorePluginsManage
         }
         
         /// <summary>
-        /// Looks up a user name from a withdraw-detail row through T_SystemUser.
+        /// Looks up the borrower's user name from this tape's loan record through T_SystemUser.
         /// </summary>
         public string ApplorName
         {
@@ -546,13 +546,14 @@ namespace CorePluginsManage
                 // Fresh context on each read.
                 CSharpGeneralMisEntities db
                   = new CSharpGeneralMisEntities();
-                // The two from clauses form a cross join that selects only the detail rows; no
-                // condition ties them to this record.
+                // The two from clauses join this tape to its loan record in the tape's current
+                // status, as the borrowing lists join them.
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
+                            where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
-                // Throws when no detail row exists, or when no single user matches the
-                // BorrowApplor value.
+                // Throws when this tape has no such loan record, or when no single user matches
+                // the BorrowApplor value.
                 return db.T_SystemUser.Where(u 
                     => u.USERID == 
                         (model.FirstOrDefault().BorrowApplor))
@@ -561,8 +562,8 @@ namespace CorePluginsManage
         }
 
         /// <summary>
-        /// Returns BorrowDate from the first row of the same query, formatted with the current
-        /// culture's ToString.
+        /// Returns BorrowDate of this tape's loan record, formatted with the current culture's
+        /// ToString.
         /// </summary>
         public string ApplyTime
         {
@@ -572,16 +573,17 @@ namespace CorePluginsManage
                     = new CSharpGeneralMisEntities();
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
+                            where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
 
-                // Throws when no detail row exists or BorrowDate is null.
+                // Throws when this tape has no such loan record or BorrowDate is null.
                 return model.FirstOrDefault()
                     .BorrowDate.Value.ToString();
             }
         }
 
         /// <summary>
-        /// Turns DepCheckStatus from the first detail row into a label.
+        /// Turns DepCheckStatus of this tape's loan record into a label.
         /// </summary>
         public string CheckStatus
         {
@@ -592,8 +594,9 @@ namespace CorePluginsManage
                     = new CSharpGeneralMisEntities();
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
+                            where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
-                // Throws when the query returns no row.
+                // Throws when this tape has no such loan record.
                 var status = model.FirstOrDefault()
                     .DepCheckStatus;
                 // 1 gives "approved", 0 gives "rejected"; null or any other value gives null.

@@ -332,7 +332,7 @@ namespace CorePluginsManage
             var dm = (from d in DBAccess.T_Department
                        where d.Id == dep.Id
                        select d).SingleOrDefault();
-            dm = dep;
+            DBAccess.T_Department.ApplyCurrentValues(dep);
             DBAccess.SaveChanges();
         }
         /// <summary>
@@ -371,7 +371,7 @@ namespace CorePluginsManage
             var dm = (from d in DBAccess.T_DiskType
                       where d.id == type.id
                       select d).SingleOrDefault();
-            dm = type;
+            DBAccess.T_DiskType.ApplyCurrentValues(type);
             DBAccess.SaveChanges();
             DBAccess.AcceptAllChanges();
         }
@@ -408,7 +408,7 @@ namespace CorePluginsManage
             var dm = (from d in DBAccess.T_DiskTypeNo
                       where d.id == type.id
                       select d).SingleOrDefault();
-            dm = type;
+            DBAccess.T_DiskTypeNo.ApplyCurrentValues(type);
             DBAccess.SaveChanges();
         }
         /// <summary>

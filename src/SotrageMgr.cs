@@ -173,9 +173,8 @@ namespace CorePluginsManage
         #region 插入历史记录
         public static void InsertBlankDiskHistory(T_BlankDiskJHhistory entity)
         {
-            // No SaveChanges here. The history row is written by the next SaveChanges made on the
-            // shared context, by whichever method makes it.
             DBAccess.T_BlankDiskJHhistory.AddObject(entity);
+            DBAccess.SaveChanges();
         }
         #endregion
         #region 获取申请使用的空白磁带
@@ -564,6 +563,16 @@ namespace CorePluginsManage
         /// <param name="disk"></param>
         public static void BeiboDisk(T_ProgramIndexform disk)
         {
+            var result = (from d in DBAccess.T_ProgramIndexform where d.Id == disk.Id select d).SingleOrDefault();
+            result.DiskStatus = 3;
+            DBAccess.SaveChanges();
+            T_DiskJHhistory jh = new T_DiskJHhistory();
+            jh.DiskId = result.Id;
+            jh.OperationType = "备播磁带";
+            jh.Operator = GlobalInfo.CurrentUser.USERNAME;
+            jh.Operatetime = DateTime.Now;
+            DBAccess.T_DiskJHhistory.AddObject(jh);
+            DBAccess.SaveChanges();
         }
 
 
@@ -688,8 +697,22 @@ namespace CorePluginsManage
         #region 提交磁带借阅
         public static void SubmitBorrowDisk(T_ProgramIndexform index, int Checkstatus)
         {
-
-
+            // Checkstatus 1 approves the pending request (status 7), 0 rejects it (status 6).
+            int status = Checkstatus == 1 ? 7 : 6;
+            var result = (from d in DBAccess.T_ProgramIndexform where d.Id == index.Id select d).SingleOrDefault();
+            var draw = (from d in DBAccess.T_DiskWithDrawDetail where d.DiskID == index.Id && d.DiskStatus.Value == 0 select d).SingleOrDefault();
+            draw.DepCheckStatus = Checkstatus;
+            draw.DepCheckDate = DateTime.Now;
+            draw.DiskStatus = status;
+            result.DiskStatus = status;
+            DBAccess.SaveChanges();
+            T_DiskJHhistory jh = new T_DiskJHhistory();
+            jh.DiskId = result.Id;
+            jh.OperationType = Checkstatus == 1 ? "借阅审批通过" : "借阅审批拒绝";
+            jh.Operator = GlobalInfo.CurrentUser.USERNAME;
+            jh.Operatetime = DateTime.Now;
+            DBAccess.T_DiskJHhistory.AddObject(jh);
+            DBAccess.SaveChanges();
         }
         #endregion
          /// <summary>

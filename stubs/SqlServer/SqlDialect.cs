@@ -94,7 +94,7 @@ namespace SqlServer
                     autoIncrement = true;
                     continue;
                 }
-                if (t == "(" && Next(tokens, i).Equals("max", StringComparison.OrdinalIgnoreCase))
+                if (t == "(" && Next(tokens, i).Equals("max", StringComparison.OrdinalIgnoreCase) && Next(tokens, NextIndex(tokens, i)) == ")")
                 {
                     i = Matching(tokens, i);
                     continue;

@@ -248,7 +248,7 @@ namespace CorePluginsManage.Tests
         [Fact]
         public void DeletingAnUnknownIdThrows()
         {
-            Assert.ThrowsAny<Exception>(() => FrameworkMgr.DeleteRole(-1));
+            Assert.Throws<InvalidOperationException>(() => FrameworkMgr.DeleteRole(-1));
             Assert.Throws<InvalidOperationException>(() => FrameworkMgr.DeleteDepartment(new T_Department { Id = -1 }));
             Assert.Throws<InvalidOperationException>(() => FrameworkMgr.DeleteDiskType(new T_DiskType { id = -1 }));
             Assert.True(FrameworkMgr.Connection());

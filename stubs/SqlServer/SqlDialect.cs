@@ -149,7 +149,7 @@ namespace SqlServer
                 return false;
             if (first == "INSERT")
                 return values;
-            return first != "CREATE";
+            return first != "CREATE" && first != "WITH";
         }
 
         static bool IsWord(string t)

@@ -141,7 +141,7 @@ namespace CorePluginsManage.Tests
 
         static string[] History(int tapeId)
         {
-            return Database().T_DiskJHhistory.Where(h => h.DiskId == tapeId).OrderBy(h => h.ID).Select(h => h.OperationType).ToArray().Where(t => t != null).ToArray();
+            return Database().T_DiskJHhistory.Where(h => h.DiskId == tapeId && h.OperationType != null).OrderBy(h => h.ID).Select(h => h.OperationType).ToArray();
         }
     }
 }

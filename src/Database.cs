@@ -86,12 +86,12 @@ namespace CorePluginsManage
             {
                 // Each read opens a fresh context and runs a query, so binding this to a grid
                 // costs one round trip per row.
-                CSharpGeneralMisEntities csharpGeneralMisEntities
-                = new CSharpGeneralMisEntities();
-                // Requires DiskType to have a value and exactly one matching T_DiskType row; a
-                // null DiskType or no match throws, and duplicate ids make SingleOrDefault throw.
+                using (CSharpGeneralMisEntities csharpGeneralMisEntities
+                = new CSharpGeneralMisEntities())
+                // A null DiskType or no matching T_DiskType row gives null; duplicate ids make
+                // SingleOrDefault throw.
                 return csharpGeneralMisEntities.T_DiskType.Where(t
-                => t.id == this.DiskType.Value).SingleOrDefault().DiskType;
+                => t.id == this.DiskType).SingleOrDefault()?.DiskType;
             }
         }
     
@@ -124,11 +124,11 @@ namespace CorePluginsManage
             get
             {
                 // A new context per read; the entity's own context is not reused.
-                CSharpGeneralMisEntities csharpGeneralMisEntities
-                    = new CSharpGeneralMisEntities();
-                // Throws when DiskTypeNo is null or when no single matching row exists.
+                using (CSharpGeneralMisEntities csharpGeneralMisEntities
+                    = new CSharpGeneralMisEntities())
+                // Gives null when DiskTypeNo is null or no matching row exists.
                 return csharpGeneralMisEntities.T_DiskTypeNo.Where(t
-                    => t.id == this.DiskTypeNo.Value).SingleOrDefault().DiskTypeNo;
+                    => t.id == this.DiskTypeNo).SingleOrDefault()?.DiskTypeNo;
             }
         }
     
@@ -248,13 +248,12 @@ namespace CorePluginsManage
             {
                 // Independent context, so unsaved department changes in another context are not
                 // seen here.
-                CSharpGeneralMisEntities db
-                    = new CSharpGeneralMisEntities();
-                // Department must have a value and match exactly one T_Department row, otherwise
-                // this throws.
+                using (CSharpGeneralMisEntities db
+                    = new CSharpGeneralMisEntities())
+                // A null Department or no matching T_Department row gives null.
                 return db.T_Department.Where(u
-                    => u.Id == this.Department.Value)
-                    .SingleOrDefault().DepartmentName;
+                    => u.Id == this.Department)
+                    .SingleOrDefault()?.DepartmentName;
             }
         }
 
@@ -544,20 +543,22 @@ namespace CorePluginsManage
             get
             {
                 // Fresh context on each read.
-                CSharpGeneralMisEntities db
-                  = new CSharpGeneralMisEntities();
+                using (CSharpGeneralMisEntities db
+                  = new CSharpGeneralMisEntities())
+                {
                 // The two from clauses join this tape to its loan record in the tape's current
                 // status, as the borrowing lists join them.
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
                             where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
-                // Throws when this tape has no such loan record, or when no single user matches
-                // the BorrowApplor value.
+                // Gives null when this tape has no such loan record, or when no user matches the
+                // BorrowApplor value.
                 return db.T_SystemUser.Where(u 
                     => u.USERID == 
                         (model.FirstOrDefault().BorrowApplor))
-                        .SingleOrDefault().USERNAME;
+                        .SingleOrDefault()?.USERNAME;
+                }
             }
         }
 
@@ -569,16 +570,18 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities db
-                    = new CSharpGeneralMisEntities();
+                using (CSharpGeneralMisEntities db
+                    = new CSharpGeneralMisEntities())
+                {
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
                             where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
 
-                // Throws when this tape has no such loan record or BorrowDate is null.
+                // Gives null when this tape has no such loan record or BorrowDate is null.
                 return model.FirstOrDefault()
-                    .BorrowDate.Value.ToString();
+                    ?.BorrowDate?.ToString();
+                }
             }
         }
 
@@ -590,15 +593,16 @@ namespace CorePluginsManage
             get
             {
                 string result = null;
-                CSharpGeneralMisEntities db
-                    = new CSharpGeneralMisEntities();
+                using (CSharpGeneralMisEntities db
+                    = new CSharpGeneralMisEntities())
+                {
                 var model = from d in db.T_ProgramIndexform
                             from detail in db.T_DiskWithDrawDetail
                             where d.Id == Id && detail.DiskID == d.Id && detail.DiskStatus == d.DiskStatus
                             select detail;
-                // Throws when this tape has no such loan record.
+                // No such loan record gives a null status.
                 var status = model.FirstOrDefault()
-                    .DepCheckStatus;
+                    ?.DepCheckStatus;
                 // 1 gives "approved", 0 gives "rejected"; null or any other value gives null.
                 if (status.HasValue && status.Value == 1)
                     result = "审批通过";
@@ -607,6 +611,7 @@ namespace CorePluginsManage
                 else
                     result = null;
                 return result;
+                }
             }
         }
 
@@ -993,13 +998,12 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities db
-                    = new CSharpGeneralMisEntities();
-                // DEPARTMENTID must have a value and match exactly one T_Department row, otherwise
-                // this throws.
+                using (CSharpGeneralMisEntities db
+                    = new CSharpGeneralMisEntities())
+                // A null DEPARTMENTID or no matching T_Department row gives null.
                 return db.T_Department.Where(d
-                    => d.Id == this.DEPARTMENTID.Value)
-                    .SingleOrDefault().DepartmentName;
+                    => d.Id == this.DEPARTMENTID)
+                    .SingleOrDefault()?.DepartmentName;
 
             }
         }

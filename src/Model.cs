@@ -204,14 +204,16 @@ namespace CorePluginsManage
         {
             get
             {
-                return new CSharpGeneralMisEntities().T_DiskType.Where(t => t.id == this.DiskType.Value).SingleOrDefault().DiskType;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_DiskType.Where(t => t.id == this.DiskType).SingleOrDefault()?.DiskType;
             }
         }
         public string DiskTypeNoName
         {
             get
             {
-                return new CSharpGeneralMisEntities().T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo.Value).SingleOrDefault().DiskTypeNo;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo).SingleOrDefault()?.DiskTypeNo;
             }
         }
     
@@ -613,7 +615,8 @@ namespace CorePluginsManage
         public string ApplyerName
         {
             get {
-                return new CSharpGeneralMisEntities().T_SystemUser.Where(u => u.USERID == this.Applyer.Value).SingleOrDefault().USERNAME;         
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.Applyer).SingleOrDefault()?.USERNAME;         
             }
         }
 
@@ -621,21 +624,24 @@ namespace CorePluginsManage
         {
             get
             {
-                return new CSharpGeneralMisEntities().T_Department.Where(u => u.Id == this.Department.Value).SingleOrDefault().DepartmentName;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_Department.Where(u => u.Id == this.Department).SingleOrDefault()?.DepartmentName;
             }
         }
         public string ApplyDepManagerName
         {
             get
             {
-                return new CSharpGeneralMisEntities().T_SystemUser.Where(u => u.USERID == this.DepManager.Value).SingleOrDefault().USERNAME;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.DepManager).SingleOrDefault()?.USERNAME;
             }
         }
         public string ApplyCorpManagerName
         {
             get
             {
-                return new CSharpGeneralMisEntities().T_SystemUser.Where(u => u.USERID == this.CorpManager.Value).SingleOrDefault().USERNAME;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.CorpManager).SingleOrDefault()?.USERNAME;
             }
         }
     

@@ -412,13 +412,13 @@ namespace CorePluginsManage
 
         #region 主部门未审核的借出申请
         /// <summary>
-        /// Returns every request assigned to the current user as department manager, whatever its
-        /// check status.
+        /// Returns the requests assigned to the current user as department manager that are not
+        /// yet checked.
         /// </summary>
         public static T_BlankDisk[] NoChecked_BlankDisks()
         {
             var result = from m in DBAccess.T_BlankDisk
-                         where m.DepManager == GlobalInfo.CurrentUser.USERID
+                         where m.DepManager == GlobalInfo.CurrentUser.USERID && m.DepCheckStatus == null
                          select m;
             return result.ToArray();
         }
@@ -716,12 +716,13 @@ namespace CorePluginsManage
         }
         #endregion
          /// <summary>
-         /// Disposes the static context that every caller shares, not one owned by this instance.
+         /// Disposes the static context that every caller shares, not one owned by this instance,
+         /// and gives later calls a fresh one.
          /// </summary>
          void IDisposable.Dispose()
         {
             DBAccess.Dispose();
-            DBAccess = null; 
+            DBAccess = new CSharpGeneralMisEntities(); 
         }
         /// <summary>
         /// 获取磁带的借出情况

@@ -373,17 +373,17 @@ namespace CorePluginsManage
         }
 
         /// <summary>
-        /// Opens a new context on every read and does not dispose it, so each access is a separate
+        /// Opens a new context on every read and disposes it after, so each access is a separate
         /// database query; avoid reading this inside loops over many rows.
         /// </summary>
         public string ApplyerName
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Throws InvalidOperationException when applyer is null, NullReferenceException
-                // when no user matches, and SingleOrDefault throws if two users share the id.
-                return ctx.T_SystemUser.Where(u => u.USERID == this.applyer.Value).SingleOrDefault().USERNAME;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Gives null when applyer is null or no user matches; SingleOrDefault throws if
+                    // two users share the id.
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.applyer).SingleOrDefault()?.USERNAME;
             }
         }
 
@@ -391,10 +391,10 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Same failure rules as ApplyerName: null department or an unknown department id
-                // makes this getter throw instead of returning null.
-                return ctx.T_Department.Where(u => u.Id == this.department.Value).SingleOrDefault().DepartmentName;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Same rules as ApplyerName: null department or an unknown department id
+                    // gives null.
+                    return ctx.T_Department.Where(u => u.Id == this.department).SingleOrDefault()?.DepartmentName;
             }
 
         }
@@ -403,10 +403,9 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Throws while DepManager is still null, so only read this after a manager has
-                // been assigned.
-                return ctx.T_SystemUser.Where(u => u.USERID == this.DepManager.Value).SingleOrDefault().USERNAME;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Gives null while DepManager is still null, before a manager is assigned.
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.DepManager).SingleOrDefault()?.USERNAME;
             }
         }
 
@@ -414,10 +413,10 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // DiskType is matched against T_DiskType.id; a null or unmatched type id throws
-                // rather than giving an empty name.
-                return ctx.T_DiskType.Where(t => t.id == this.DiskType.Value).SingleOrDefault().DiskType;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // DiskType is matched against T_DiskType.id; a null or unmatched type id gives
+                    // null.
+                    return ctx.T_DiskType.Where(t => t.id == this.DiskType).SingleOrDefault()?.DiskType;
             }
         }
 
@@ -425,10 +424,10 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Resolves against the separate T_DiskTypeNo table, not T_DiskType, even though
-                // both hold disc type data.
-                return ctx.T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo.Value).SingleOrDefault().DiskTypeNo;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Resolves against the separate T_DiskTypeNo table, not T_DiskType, even though
+                    // both hold disc type data.
+                    return ctx.T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo).SingleOrDefault()?.DiskTypeNo;
             }
         }
 

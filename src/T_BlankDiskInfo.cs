@@ -198,16 +198,16 @@ namespace CorePluginsManage
         }
 
         /// <summary>
-        /// Each of these name getters creates a fresh, undisposed context and issues its own query
-        /// per read.
+        /// Each of these name getters creates a fresh context, disposed after its own query, per
+        /// read.
         /// </summary>
         public string DiskTypeName
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Throws when DiskType is null or points at no T_DiskType row.
-                return ctx.T_DiskType.Where(t => t.id == this.DiskType.Value).SingleOrDefault().DiskType;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Gives null when DiskType is null or points at no T_DiskType row.
+                    return ctx.T_DiskType.Where(t => t.id == this.DiskType).SingleOrDefault()?.DiskType;
             }
         }
 
@@ -215,8 +215,8 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                return ctx.T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo.Value).SingleOrDefault().DiskTypeNo;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    return ctx.T_DiskTypeNo.Where(t => t.id == this.DiskTypeNo).SingleOrDefault()?.DiskTypeNo;
             }
         }
 
@@ -224,9 +224,9 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Throws when Employee is null or no user has that USERID.
-                return ctx.T_SystemUser.Where(u => u.USERID == this.Employee.Value).SingleOrDefault().USERNAME;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Gives null when Employee is null or no user has that USERID.
+                    return ctx.T_SystemUser.Where(u => u.USERID == this.Employee).SingleOrDefault()?.USERNAME;
             }
         }
 
@@ -234,11 +234,10 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities();
-                // Compares the nullable Department directly instead of using .Value, so a null
-                // department does not throw here; it matches no row and the following
-                // DepartmentName access throws a NullReferenceException instead.
-                return ctx.T_Department.Where(d => d.Id == this.Department).SingleOrDefault().DepartmentName;
+                using (CSharpGeneralMisEntities ctx = new CSharpGeneralMisEntities())
+                    // Compares the nullable Department directly instead of using .Value, so a null
+                    // department matches no row and, like an unknown id, gives null.
+                    return ctx.T_Department.Where(d => d.Id == this.Department).SingleOrDefault()?.DepartmentName;
             }
         }
 

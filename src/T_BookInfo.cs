@@ -340,12 +340,14 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities db = new CSharpGeneralMisEntities();
-                // Press.Value throws when Press is null, and SingleOrDefault throws if more than
-                // one publisher shares the id.
-                T_BookPress bookPress = db.T_BookPress.Where(p => p.id == Press.Value).SingleOrDefault();
-                // When no publisher row matches, bookPress is null and this line throws.
-                return bookPress.PressName;
+                using (CSharpGeneralMisEntities db = new CSharpGeneralMisEntities())
+                {
+                // A null Press matches no row; SingleOrDefault throws if more than one publisher
+                // shares the id.
+                T_BookPress bookPress = db.T_BookPress.Where(p => p.id == Press).SingleOrDefault();
+                // When no publisher row matches, bookPress is null and so is the name.
+                return bookPress?.PressName;
+                }
             }
         }
 
@@ -356,11 +358,14 @@ namespace CorePluginsManage
         {
             get
             {
-                CSharpGeneralMisEntities db = new CSharpGeneralMisEntities();
-                // BookType.Value throws when BookType is null.
-                T_BookType bookType = db.T_BookType.Where(p => p.id == BookType.Value).SingleOrDefault();
-                // Returns the type name column, which is also named BookType on T_BookType.
-                return bookType.BookType;
+                using (CSharpGeneralMisEntities db = new CSharpGeneralMisEntities())
+                {
+                // A null BookType matches no row.
+                T_BookType bookType = db.T_BookType.Where(p => p.id == BookType).SingleOrDefault();
+                // Returns the type name column, which is also named BookType on T_BookType; null
+                // when no type row matches.
+                return bookType?.BookType;
+                }
             }
         }
     }

@@ -27,6 +27,10 @@ namespace CorePluginsManage.Tests
             SotrageMgr.DeleteBlankDiskInfo(SotrageMgr.getBlankDiskInfoBySN(second));
             Assert.Null(SotrageMgr.getBlankDiskInfoBySN(second));
             Assert.Equal(0, Database().T_BlankDiskInfo.Count(t => t.SN == second));
+
+            // A manager disposed by one caller leaves the others a working one.
+            ((IDisposable)new SotrageMgr()).Dispose();
+            Assert.Equal("A-12", SotrageMgr.getBlankDiskInfoBySN(first).StorageNo);
         }
 
         [Fact]
@@ -75,7 +79,7 @@ namespace CorePluginsManage.Tests
             var approved = AddRequest(manager.USERID, 1, null, null, null);
             var batch = AddRequest(manager.USERID, null, null, 1, null);
 
-            Assert.Equal(new[] { pending.ID, approved.ID, batch.ID }, SotrageMgr.NoChecked_BlankDisks().Select(a => a.ID).ToArray());
+            Assert.Equal(new[] { pending.ID, batch.ID }, SotrageMgr.NoChecked_BlankDisks().Select(a => a.ID).ToArray());
             Assert.Equal(new[] { pending.ID, batch.ID }, SotrageMgr.AllUnApproveBlankApply().Select(a => a.ID).ToArray());
             Assert.Equal(new[] { approved.ID }, SotrageMgr.AllApproveBlankApply().Select(a => a.ID).ToArray());
             Assert.Empty(SotrageMgr.AllRejectBlankApply());

@@ -56,6 +56,21 @@ namespace CorePluginsManage.Tests
             Assert.Equal(new[] { "借阅中", press.PressName, bookType.BookType }, new[] { book.statusLable, book.BookPressName, book.BookTypeName });
             Assert.Equal(new[] { "等待审批中", "正常(在库中)", "借出", "借阅审批拒绝", "借阅审批通过", null },
                 new int?[] { 0, 1, 2, 6, 7, 4 }.Select(s => new T_ProgramIndexform { DiskStatus = s }.DiskStatusLabel).ToArray());
+
+            // A record that points at nothing yet, or at a row that is not there, shows no name.
+            foreach (int? missing in new int?[] { null, -1 })
+            {
+                var r = new T_BlankDisk { Applyer = missing, Department = missing, DepManager = missing, CorpManager = missing };
+                var i = new T_BlakDiskItem { DiskType = missing, DiskTypeNo = missing };
+                var d = new T_BlankDiskDraw { applyer = missing, department = missing, DepManager = missing, DiskType = missing, DiskTypeNo = missing };
+                var s = new T_BlankDiskInfo { DiskType = missing, DiskTypeNo = missing, Employee = missing, Department = missing };
+                var t = new T_ProgramIndexform { DiskType = missing, DiskTypeNo = missing, Department = missing };
+                var b = new T_BookInfo { Press = missing, BookType = missing };
+                Assert.All(new[] { r.ApplyerName, r.ApplyDepName, r.ApplyDepManagerName, r.ApplyCorpManagerName, i.DiskTypeName, i.DiskTypeNoName,
+                    d.ApplyerName, d.ApplyDepName, d.ApplyDepManagerName, d.DiskTypeName, d.DiskTypeNoName,
+                    s.DiskTypeName, s.DiskTypeNoName, s.EmployeeName, s.DepartmentName, t.DiskTypeName, t.DiskTypeNoName, t.ApplyDepName,
+                    new T_SystemUser { DEPARTMENTID = missing }.DepmartmentName, b.BookPressName, b.BookTypeName }, Assert.Null);
+            }
         }
 
         [Fact]
@@ -66,6 +81,7 @@ namespace CorePluginsManage.Tests
             var second = SignIn("second");
             var approved = ProgramTapeTests.AddTape(1);
             var rejected = ProgramTapeTests.AddTape(1);
+            var never = ProgramTapeTests.AddTape(1);
             ProgramTapeTests.Request(approved, first, manager);
             ProgramTapeTests.Request(rejected, second, manager);
             ProgramTapeTests.SignInAgain(manager);
@@ -80,6 +96,8 @@ namespace CorePluginsManage.Tests
                 new[] { a.ApplorName, a.CheckStatus, a.ApplyTime });
             Assert.Equal(new[] { second.USERNAME, "审批拒绝", loans.Single(d => d.DiskID == rejected.Id).BorrowDate.Value.ToString() },
                 new[] { r.ApplorName, r.CheckStatus, r.ApplyTime });
+            var n = tapes.Single(t => t.Id == never.Id);
+            Assert.All(new[] { n.ApplorName, n.CheckStatus, n.ApplyTime }, Assert.Null);
         }
 
         [Fact]

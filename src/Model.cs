@@ -121,13 +121,11 @@ namespace CorePluginsManage
             }
         }
         /// <summary>
-        /// Disc count for this line. Its hooks are named TotalChanging and TotalChanged, without
-        /// the On prefix. Any partial implementation must use exactly these names, or it will
-        /// silently never be called.
+        /// Disc count for this line.
         /// </summary>
         private System.Nullable<int> _Total;
-        partial void TotalChanging(System.Nullable<int> value);
-        partial void TotalChanged();
+        partial void OnTotalChanging(System.Nullable<int> value);
+        partial void OnTotalChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -139,11 +137,11 @@ namespace CorePluginsManage
             }
             set
             {
-                TotalChanging(value);
+                OnTotalChanging(value);
                 ReportPropertyChanging("Total");
                 _Total = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Total");
-                TotalChanged();
+                OnTotalChanged();
             }
         }
         /// <summary>
@@ -176,12 +174,8 @@ namespace CorePluginsManage
         /// Price as a decimal. Null means no price was given, which is different from zero.
         /// </summary>
         private System.Nullable<decimal> _RMB;
-        /// <summary>
-        /// Hook names without the On prefix. A partial implementation must use exactly these names,
-        /// or it will never be called.
-        /// </summary>
-        partial void RMBChanging(System.Nullable<decimal> value);
-        partial void RMBChanged();
+        partial void OnRMBChanging(System.Nullable<decimal> value);
+        partial void OnRMBChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -193,11 +187,11 @@ namespace CorePluginsManage
             }
             set
             {
-                RMBChanging(value);
+                OnRMBChanging(value);
                 ReportPropertyChanging("RMB");
                 _RMB = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RMB");
-                RMBChanged();
+                OnRMBChanged();
             }
         }
         public string DiskTypeName
@@ -340,12 +334,9 @@ namespace CorePluginsManage
                 OnApplyerChanged();
             }
         }
-        /// <summary>
-        /// The hooks are DescriptionChanging and DescriptionChanged, without the On prefix.
-        /// </summary>
         private global::System.String _Description;
-        partial void DescriptionChanging(string value);
-        partial void DescriptionChanged();
+        partial void OnDescriptionChanging(string value);
+        partial void OnDescriptionChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -357,22 +348,22 @@ namespace CorePluginsManage
             }
             set
             {
-                DescriptionChanging(value);
+                OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
                 // The second argument, true, lets SetValidValue accept null for this nullable
                 // string column. Passing false would throw on null.
                 _Description = StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
-                DescriptionChanged();
+                OnDescriptionChanged();
             }
         }
         /// <summary>
-        /// Department manager user id for the first approval stage. The hooks have no On prefix.
+        /// Department manager user id for the first approval stage.
         /// </summary>
         private Nullable<global::System.Int32> _DepManager;
         
-        partial void DepManagerChanging(System.Nullable<int> value);
-        partial void DepManagerChanged();
+        partial void OnDepManagerChanging(System.Nullable<int> value);
+        partial void OnDepManagerChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -384,11 +375,11 @@ namespace CorePluginsManage
             }
             set
             {
-                DepManagerChanging(value);
+                OnDepManagerChanging(value);
                 ReportPropertyChanging("DepManager");
                 _DepManager = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepManager");
-                DepManagerChanged();
+                OnDepManagerChanged();
             }
         }
         /// <summary>
@@ -422,8 +413,8 @@ namespace CorePluginsManage
         /// </summary>
         private Nullable<global::System.Int32> _DepCheckStatus;
         
-        partial void DepCheckStatusChanging(System.Nullable<int> value);
-        partial void DepCheckStatusChanged();
+        partial void OnDepCheckStatusChanging(System.Nullable<int> value);
+        partial void OnDepCheckStatusChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -435,11 +426,11 @@ namespace CorePluginsManage
             }
             set
             {
-                DepCheckStatusChanging(value);
+                OnDepCheckStatusChanging(value);
                 ReportPropertyChanging("DepCheckStatus");
                 _DepCheckStatus = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepCheckStatus");
-                DepCheckStatusChanged();
+                OnDepCheckStatusChanged();
             }
         }
         /// <summary>
@@ -470,8 +461,8 @@ namespace CorePluginsManage
         }
         private Nullable<global::System.DateTime> _DepCheckDatetime;
         
-        partial void DepCheckDatetimeChanging(System.Nullable<System.DateTime> value);
-        partial void DepCheckDatetimeChanged();
+        partial void OnDepCheckDatetimeChanging(System.Nullable<System.DateTime> value);
+        partial void OnDepCheckDatetimeChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -483,11 +474,11 @@ namespace CorePluginsManage
             }
             set
             {
-                DepCheckDatetimeChanging(value);
+                OnDepCheckDatetimeChanging(value);
                 ReportPropertyChanging("DepCheckDatetime");
                 _DepCheckDatetime = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DepCheckDatetime");
-                DepCheckDatetimeChanged();
+                OnDepCheckDatetimeChanged();
             }
         }
         private Nullable<global::System.DateTime> _CorpCheckDatetime;
@@ -543,8 +534,8 @@ namespace CorePluginsManage
         /// the model.
         /// </summary>
         private global::System.String _ItemsId;
-        partial void ItemsIdChanging(string value);
-        partial void ItemsIdChanged();
+        partial void OnItemsIdChanging(string value);
+        partial void OnItemsIdChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -556,17 +547,17 @@ namespace CorePluginsManage
             }
             set
             {
-                ItemsIdChanging(value);
+                OnItemsIdChanging(value);
                 ReportPropertyChanging("ItemsId");
                 // The true argument allows null for this nullable string column.
                 _ItemsId = StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ItemsId");
-                ItemsIdChanged();
+                OnItemsIdChanged();
             }
         }
         private global::System.String _RejectReason;
-        partial void RejectReasonChanging(string value);
-        partial void RejectReasonChanged();
+        partial void OnRejectReasonChanging(string value);
+        partial void OnRejectReasonChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -578,12 +569,12 @@ namespace CorePluginsManage
             }
             set
             {
-                RejectReasonChanging(value);
+                OnRejectReasonChanging(value);
                 ReportPropertyChanging("RejectReason");
                 // The true argument allows null. A null RejectReason is a normal value.
                 _RejectReason = StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("RejectReason");
-                RejectReasonChanged();
+                OnRejectReasonChanged();
             }
         }
         /// <summary>

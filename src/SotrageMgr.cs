@@ -194,7 +194,7 @@ namespace CorePluginsManage
                     lst.Add(result);
             });
             
-            return (T_BlankDiskInfo[])lst.ToArray();
+            return lst.ToArray();
         }
         #endregion
         #region 新增空白磁带图片

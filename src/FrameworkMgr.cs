@@ -91,16 +91,16 @@ namespace CorePluginsManage
                         where p.ROLEID == roleid
                         select p.PURVIEWID);
 
-            var functionidArr = from f in DBAccess.T_Function
+            var moduleidArr = from f in DBAccess.T_Function
                                 from p in PURVIEWID
                                 where f.PURVIEWID == p
                             select f.MODULEID;
-            if (functionidArr == null)
+            if (moduleidArr == null)
                 return false;
 
             // Distinct runs in the database. The result may still hold null for functions that
             // have no MODULEID; a null never matches mid.
-            int?[] modulesids = functionidArr.Distinct().ToArray();
+            int?[] modulesids = moduleidArr.Distinct().ToArray();
 
             return modulesids.Contains(mid);
         }

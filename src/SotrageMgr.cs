@@ -599,7 +599,7 @@ namespace CorePluginsManage
                     draw = (from d in DBAccess.T_DiskWithDrawDetail where d.DiskID == disk.Id && d.DiskStatus.Value == 7 select d).SingleOrDefault();
                     break;
                 default:
-                    draw = (from d in DBAccess.T_DiskWithDrawDetail where d.DiskID == disk.Id && d.DiskStatus.Value == 2 select d).SingleOrDefault(); 
+                    draw = (from d in DBAccess.T_DiskWithDrawDetail where d.DiskID == disk.Id && d.DiskStatus.Value == (int)EDiskStatus.CHUKU select d).SingleOrDefault(); 
                     break;
                     
             }

@@ -48,7 +48,7 @@ namespace CorePluginsManage
             }
         }
         /// <summary>
-        /// Department id of the request; ApplyDepName resolves it and throws if it is null.
+        /// Department id of the request; ApplyDepName resolves it and gives null if it is null.
         /// </summary>
         private Nullable<int> _department;
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]

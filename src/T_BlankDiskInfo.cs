@@ -13,8 +13,8 @@ namespace CorePluginsManage
     public partial class T_BlankDiskInfo : EntityObject
     {
         /// <summary>
-        /// Sets only the key; lookup properties will throw until DiskType, DiskTypeNo, Employee and
-        /// Department are filled.
+        /// Sets only the key; the lookup properties give null until DiskType, DiskTypeNo, Employee
+        /// and Department are filled.
         /// </summary>
         public static T_BlankDiskInfo CreateT_BlankDiskInfo(int id)
         {
